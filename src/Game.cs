@@ -1,6 +1,7 @@
 using Cymeto.Ssp;
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Edelsteinspiel {
@@ -267,7 +268,7 @@ namespace Edelsteinspiel {
 						myMessage.TimerMs = 10000;
 						myMessage.MeldungsText = "Du hast gewonnen!";
 						if (soundOn)
-							Sound.PlaySound(Application.StartupPath + @"\applause.wav", false, true);
+							Sound.PlaySound(Path.Combine(Application.StartupPath, "applause.wav"), false, true);
 					}
 					else {							// ssp hat gewonnen
 						myMessage.Text = (Convert.ToInt32((DateTime.Now - startTime).TotalMinutes)).ToString()

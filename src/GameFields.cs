@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Edelsteinspiel {
@@ -59,7 +60,7 @@ namespace Edelsteinspiel {
 			toolTip.InitialDelay = 500;
 			toolTip.ReshowDelay = 500;
 			toolTip.ShowAlways = true;
-			stoneBM = new Bitmap(Application.StartupPath + @"\Stone.gif");
+			stoneBM = new Bitmap(Path.Combine(Application.StartupPath, "Stone.gif"));
 			// The colour of pixel (1,1) is taken as the background and made transparent.
 			Color transparentColor = stoneBM.GetPixel(1, 1);
 			stoneBM.MakeTransparent(transparentColor);
@@ -154,7 +155,7 @@ namespace Edelsteinspiel {
 			toolTip.SetToolTip(pb, (FI.StoneCount).ToString());
 			graphBG.Dispose();
 		 	if (soundOn)
-				Sound.PlaySound(Application.StartupPath + @"\one.wav", true, true);
+				Sound.PlaySound(Path.Combine(Application.StartupPath, "one.wav"), true, true);
 			return FI.StoneCount;
 		}
 		public PictureBox AddNewField(int left, int top, int PlayerNo, bool CanClick) {
