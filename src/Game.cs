@@ -69,7 +69,8 @@ namespace Edelsteinspiel {
 			SetHand(0, 0);
 			SetHand(1, 0);
 			isStarted = false;
-			StopAll = false;
+			// StopAll stays set, so that a move cut off by this call also ends once its wait()
+			// returns. DoNextMove clears it when the new game's first move starts.
 			isRunning = false;
 		}
 		public void Stop() { StopAll = true; }
@@ -198,6 +199,7 @@ namespace Edelsteinspiel {
 			// und Ergebnis auf dem Bildschirm darstellen
 			if (!isStarted) {
 				isStarted = true;
+				StopAll = false;
 				startTime = DateTime.Now;
 				gameSteps = 0;
 				gameTurns = 0;
@@ -293,7 +295,10 @@ namespace Edelsteinspiel {
 			// A fresh bitmap each call, so lowering the count needs no clearing.
 			Bitmap handBarBG = new Bitmap(HandBarWidth, HandBarHeight);
 			Bitmap stoneBM = new Bitmap(player[Player].StoneBM);
+			Image oldImage = image.Image;
 			image.Image = handBarBG;
+			if (oldImage != null)
+				oldImage.Dispose();
 			Graphics graph = Graphics.FromImage(handBarBG);
 			for (int i = 0; i < Stones; i++) {
 				// Stones are spaced 28 px apart from the left edge.
@@ -301,6 +306,7 @@ namespace Edelsteinspiel {
 			}
 			image.Update();
 			graph.Dispose();
+			stoneBM.Dispose();
 			image.Tag = Stones;
 		}
 		public void StartFirstMove() {

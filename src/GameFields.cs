@@ -91,10 +91,14 @@ namespace Edelsteinspiel {
 			FieldInfo FI = (FieldInfo)pb.Tag;
 			// Replaces the image with an empty, transparent bitmap, so no earlier stones remain.
 			Bitmap fieldBG = new Bitmap(fieldWidth, fieldHeight);
+			Image oldImage = pb.Image;
 			pb.Image = fieldBG;
+			if (oldImage != null)
+				oldImage.Dispose();
 			Graphics graphBG = Graphics.FromImage(fieldBG);
 			pb.Visible = false;
 			graphBG.Clear(Color.Transparent);
+			graphBG.Dispose();
 			pb.Refresh();
 			toolTip.SetToolTip(pb, "Leer");
 			pb.Visible = true;
@@ -103,13 +107,14 @@ namespace Edelsteinspiel {
 		public void HighLightField(int Index) {
 		 	// kennzeichnet den Tip für den Spieler
 			PictureBox pb = (PictureBox)List[Index];
-			// Flashes the border three times. Each Sleep blocks the UI thread, about 1.5 s in all.
+			// Flashes the border three times. Each Sleep blocks the UI thread, about 3 s in all.
 			for (int ii = 0; ii < 3; ii++) {
 				pb.BorderStyle = BorderStyle.FixedSingle;
 				pb.Refresh();
 				System.Threading.Thread.Sleep(500);
 				pb.BorderStyle = BorderStyle.None;
 				pb.Refresh();
+				System.Threading.Thread.Sleep(500);
 			}
 		}
 		/// <summary>
@@ -120,7 +125,10 @@ namespace Edelsteinspiel {
 			FieldInfo FI = (FieldInfo)pb.Tag;
 			Bitmap fieldBG = new Bitmap(fieldWidth, fieldHeight);
 			Bitmap stoneBM = new Bitmap(this.stoneBM);
+			Image oldImage = pb.Image;
 			pb.Image = fieldBG;
+			if (oldImage != null)
+				oldImage.Dispose();
 			Graphics graphBG = Graphics.FromImage(fieldBG);
 
 			// Some fields are drawn rotated. The translation moves the rotated drawing back inside
@@ -154,6 +162,7 @@ namespace Edelsteinspiel {
 			pb.Update();
 			toolTip.SetToolTip(pb, (FI.StoneCount).ToString());
 			graphBG.Dispose();
+			stoneBM.Dispose();
 		 	if (soundOn)
 				Sound.PlaySound(Path.Combine(Application.StartupPath, "one.wav"), true, true);
 			return FI.StoneCount;
