@@ -178,16 +178,16 @@ namespace Edelsteinspiel {
 			// right to left on row 1, and 8-15 left to right on row 0. Player 1 fills rows 2 and 3
 			// the other way round. So each side's fields form one loop.
 			for (int i = 7; i >= 0; i--) {
-				player[0].AddNewField(5 + (i * ColsDist), RowTop[1], 0, false);
+				player[0].AddNewField(RowsLeft + (i * ColsDist), RowTop[1], 0, false);
 			}
 			for (int i = 0; i < 8; i++) {
-				player[0].AddNewField(5 + (i * ColsDist), RowTop[0], 0, false);
+				player[0].AddNewField(RowsLeft + (i * ColsDist), RowTop[0], 0, false);
 			}
 			for (int i = 0; i < 8; i++) {
-				player[1].AddNewField(5 + (i * ColsDist), RowTop[2], 1, true);
+				player[1].AddNewField(RowsLeft + (i * ColsDist), RowTop[2], 1, true);
 			}
 			for (int i = 7; i >= 0; i--) {
-				player[1].AddNewField(5 + (i * ColsDist), RowTop[3], 1, true);
+				player[1].AddNewField(RowsLeft + (i * ColsDist), RowTop[3], 1, true);
 			}
 		}
 		/// <summary>
