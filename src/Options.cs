@@ -56,8 +56,7 @@ namespace Edelsteinspiel
 			//
 			InitializeComponent();
 			myOptions = new Hashtable();
-			// Matches maxWaitLoops / WaitLoopsSteps = 20.
-			this.WaitLoopBar.Maximum = 20;
+			this.WaitLoopBar.Maximum = maxWaitLoops / WaitLoopsSteps;
 		}
 
 		/// <summary>
