@@ -11,7 +11,7 @@ namespace Edelsteinspiel {
 		/// </summary>
 		public PictureBox this[int Index] {
 			// Index equals the FieldNo given in AddNewField.
-			get { return (PictureBox)(List[Index]); }
+			get { return (PictureBox)List[Index]; }
 		}
 		public Bitmap StoneBM {
 			get { return stoneBM; }
@@ -138,14 +138,14 @@ namespace Edelsteinspiel {
 				case 1:
 				case 3:
 					graphBG.RotateTransform(90);                // Drehung um 90°
-					graphBG.TranslateTransform(90, 0,                           // Koordinatenurspr. verschieben
+					graphBG.TranslateTransform(fieldWidth, 0,                   // Koordinatenurspr. verschieben
 							System.Drawing.Drawing2D.MatrixOrder.Append);
 					stoneBM.RotateFlip(RotateFlipType.Rotate270FlipNone);
 					break;
 				case 4:
 				case 6:
 					graphBG.RotateTransform(180);               // Drehung um 180°
-					graphBG.TranslateTransform(90, 90,                          // Koordinatenurspr. verschieben
+					graphBG.TranslateTransform(fieldWidth, fieldHeight,         // Koordinatenurspr. verschieben
 							System.Drawing.Drawing2D.MatrixOrder.Append);
 					stoneBM.RotateFlip(RotateFlipType.Rotate180FlipNone);
 					break;
@@ -160,7 +160,7 @@ namespace Edelsteinspiel {
 				FI.StoneCount++;
 			}
 			pb.Update();
-			toolTip.SetToolTip(pb, (FI.StoneCount).ToString());
+			toolTip.SetToolTip(pb, FI.StoneCount.ToString());
 			graphBG.Dispose();
 			stoneBM.Dispose();
 		 	if (soundOn)
