@@ -265,7 +265,7 @@ namespace Edelsteinspiel {
 					if (winner == 1) {	// Mensch hat gewonnen
 						// Convert.ToInt32 rounds half to even, so 90 s (1.5 min) shows 2 and 150 s
 						// (2.5 min) also shows 2.
-						myMessage.Text = (Convert.ToInt32((DateTime.Now - startTime).TotalMinutes)).ToString()
+						myMessage.Text = Convert.ToInt32((DateTime.Now - startTime).TotalMinutes).ToString()
 									+ " Min, " + gameTurns.ToString() + " Züge, " + gameSteps.ToString() + " Schritte";
 						myMessage.TimerMs = 10000;
 						myMessage.MeldungsText = "Du hast gewonnen!";
@@ -273,7 +273,7 @@ namespace Edelsteinspiel {
 							Sound.PlaySound(Path.Combine(Application.StartupPath, "applause.wav"), false, true);
 					}
 					else {							// ssp hat gewonnen
-						myMessage.Text = (Convert.ToInt32((DateTime.Now - startTime).TotalMinutes)).ToString()
+						myMessage.Text = Convert.ToInt32((DateTime.Now - startTime).TotalMinutes).ToString()
 									+ " Min, " + gameTurns.ToString() + " Züge, " + gameSteps.ToString() + " Schritte";
 						myMessage.TimerMs = 10000;
 						myMessage.MeldungsText = "Ich habe gewonnen!";
