@@ -117,7 +117,7 @@ namespace Cymeto.Ssp {
 			int best = -1;
 			int bestScore = int.MinValue;
 			for (int f = 0; f < fieldCount; f++) {
-				if (weights.Fields[f] < 2)
+				if (Players[player].Fields[f] < 2)
 					continue;
 				Array.Copy(Players[0].Fields, trial.Players[0].Fields, fieldCount);
 				Array.Copy(Players[1].Fields, trial.Players[1].Fields, fieldCount);
